@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Callback with no arguments and no return value.
+/// </summary>
+public delegate void InAppBoughtFunction();
