@@ -1,0 +1,2 @@
+// Stand-in for the Facebook SDK: only its namespace, which LeadboltVideoSlot names.
+namespace Facebook { }
