@@ -15,13 +15,13 @@ public static class AVAndroidInterface
 	public static class VideoInterstitials
 	{
 		static Dictionary<string, string> s_SlotTypes = new Dictionary<string, string>();
-		static List<string> s_Loaded = new List<string>();
+		static HashSet<string> s_Loaded = new HashSet<string>();
 
 		public static void CreateVideoSlot(string name, string[] keys, string slotType) { s_SlotTypes[name] = slotType; }
 
 		public static void Cache(string name)
 		{
-			if (s_SlotTypes.ContainsKey(name) && !s_Loaded.Contains(name)) s_Loaded.Add(name);
+			if (s_SlotTypes.ContainsKey(name)) s_Loaded.Add(name);
 		}
 
 		public static bool IsReady(string name) { return s_Loaded.Contains(name); }
