@@ -21,6 +21,8 @@ public class AVPushNotificationManager : MonoBehaviour
                 _Instance = newGameObject.AddComponent<AVPushNotificationAndroid>();
 #elif UNITY_EDITOR && UNITY_ANDROID
                 _Instance = newGameObject.AddComponent<AVPushNotificationEditor>();
+#else
+                _Instance = newGameObject.AddComponent<AVPushNotificationManager>();
 #endif
             }
 
